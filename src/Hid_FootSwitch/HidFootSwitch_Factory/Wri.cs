@@ -17,7 +17,7 @@ namespace HidFootSwitch
             {
                 lpByte[1] = (byte)1;
                 lpByte[2] = (byte)0x81;
-                lpByte[3] = Convert.ToByte((str.Length + 2).ToString(), 16);
+                lpByte[3] = (byte)(str.Length + 2);
                 lpByte[4] = number;
                 if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
                 {
@@ -27,7 +27,7 @@ namespace HidFootSwitch
                 {
                     if (str.Length <= 6)
                     {
-                        lpByte[1] = Convert.ToByte((str.Length + 2).ToString(), 16);
+                        lpByte[1] = (byte)(str.Length + 2);
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < (str.Length + 3); i++)
                         {
@@ -40,7 +40,7 @@ namespace HidFootSwitch
                     }
                     else if (str.Length > 6 && str.Length <= 14)
                     {
-                        lpByte[1] = Convert.ToByte((str.Length + 2).ToString(), 16);
+                        lpByte[1] = (byte)(str.Length + 2);
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < 9; i++)
                         {
@@ -68,7 +68,7 @@ namespace HidFootSwitch
                     }
                     else if (str.Length > 14 && str.Length <= 22)
                     {
-                        lpByte[1] = Convert.ToByte((str.Length + 2).ToString(), 16);
+                        lpByte[1] = (byte)(str.Length + 2);
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < 9; i++)
                         {
@@ -111,7 +111,7 @@ namespace HidFootSwitch
                     }
                     else if (str.Length > 22 && str.Length <= 30)
                     {
-                        lpByte[1] = Convert.ToByte((str.Length + 2).ToString(), 16);
+                        lpByte[1] = (byte)(str.Length + 2);
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < 9; i++)
                         {
@@ -169,7 +169,7 @@ namespace HidFootSwitch
                     }
                     else if (str.Length > 30 && str.Length <= 38)
                     {
-                        lpByte[1] = Convert.ToByte((str.Length + 2).ToString(), 16);
+                        lpByte[1] = (byte)(str.Length + 2);
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < 9; i++)
                         {

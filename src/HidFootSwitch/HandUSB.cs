@@ -1,0 +1,7 @@
+namespace HidFootSwitch
+{
+    public interface HandUSB
+    {
+        void getType(string type);
+    }
+}
