@@ -308,7 +308,7 @@ namespace HidFootSwitch
             //win键
             if (0x81 == lpByte[2])
             {
-                string t = "";
+                string t = "windows+";
                 if (lpByte[4] >= 0x04 && lpByte[4] <= 0x1D)
                 {
                     char k = (char)(lpByte[4] + 61);
@@ -831,7 +831,7 @@ namespace HidFootSwitch
                     }
                     if (0x65 == lpByte[4])
                     {
-                        a = "application";
+                        d = "application";
                     }
                     if (lpByte[4] == 0x52)
                     {

@@ -59,6 +59,12 @@ namespace HidFootSwitch
         private void btnWrite_Click(object sender, EventArgs e)
         {
             byte pedal = (byte)(cboNumber.SelectedIndex + 1);
+            byte x = 0, y = 0, w = 0;
+            if (rdoMouse.Checked && !(TextToByte(txtX, ref x) && TextToByte(txtY, ref y) && TextToByte(txtW, ref w)))
+            {
+                MessageBox.Show("X, Y and W must be numbers from 0 to 255.");
+                return;
+            }
             IntPtr p = EvleNoUSB.OpenUSBDevice(0x0C45, 0x7403);
             if (p.ToInt32() == -1)
             {
@@ -91,9 +97,9 @@ namespace HidFootSwitch
                     {
                         lpByte[2] = 0x02;
                         lpByte[5] = MouseButton();
-                        lpByte[6] = TextToByte(txtX);
-                        lpByte[7] = TextToByte(txtY);
-                        lpByte[8] = TextToByte(txtW);
+                        lpByte[6] = x;
+                        lpByte[7] = y;
+                        lpByte[8] = w;
                     }
                     else if (chkKM.Checked)
                     {
@@ -121,9 +127,9 @@ namespace HidFootSwitch
             return (byte)((chkMouseLeft.Checked ? 1 : 0) | (chkMouseRight.Checked ? 2 : 0) | (chkMouseMiddle.Checked ? 4 : 0));
         }
 
-        private static byte TextToByte(TextBox txt)
+        private static bool TextToByte(TextBox txt, ref byte value)
         {
-            return txt.Text == "" ? (byte)0 : Convert.ToByte(txt.Text);
+            return txt.Text == "" || byte.TryParse(txt.Text, out value);
         }
 
         private void btnLanguage_Click(object sender, EventArgs e)

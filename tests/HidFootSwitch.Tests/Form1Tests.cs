@@ -55,6 +55,30 @@ namespace HidFootSwitch.Tests
             }
         }
 
+        // MessageBox 等待点击：在它的消息循环中关闭它，返回是否显示过
+        static bool ClosingMessageBox(Action act)
+        {
+            bool shown = false;
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToArray())
+                {
+                    shown = true;
+                    form.Close();
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                act();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+            return shown;
+        }
+
         [Fact]
         public void ChoosingTheTypeInForm2LeavesItsPedals()
         {
@@ -92,6 +116,22 @@ namespace HidFootSwitch.Tests
             Assert.Equal("ctrl+shift+A", Find<TextBox>(form1, "txtKey").Text);
             string[] ticked = form1.Controls.Find("groupBox1", false)[0].Controls.OfType<CheckBox>().Where(c => c.Checked).Select(c => c.Name).ToArray();
             Assert.Equal(new[] { "chkKM", "chkCtrl", "chkShift" }, ticked);
+
+            Raise(Find<TextBox>(form1, "txtKey"), "OnKeyDown", new KeyEventArgs(Keys.Apps | Keys.Control));
+            Find<CheckBox>(form1, "chkShift").Checked = false;
+            Click(form1, "btnWrite");
+            Click(form1, "btnRead");
+            Assert.Equal("ctrl+application", Find<TextBox>(form1, "txtKey").Text);
+
+            // 设备中保存的 windows 键设置（类型 0x81）
+            IntPtr p = EvleNoUSB.OpenUSBDevice(0x0C45, 0x7403);
+            UInt64 written = 0;
+            EvleNoUSB.WriteUSB(p, new byte[] { 0, 0x01, 0x81, 0x08, 1, 0, 0, 0, 0 }, 9, ref written);
+            EvleNoUSB.WriteUSB(p, new byte[] { 0, 0x08, 0x81, 0, 0x04, 0, 0, 0, 0 }, 9, ref written);
+            EvleNoUSB.CloseUSBDevice(p);
+            Click(form1, "btnRead");
+            Assert.Equal("windows+A", Find<TextBox>(form1, "txtKey").Text);
+            Assert.True(Find<CheckBox>(form1, "chkWin").Checked);
         }
 
         [Fact]
@@ -114,6 +154,12 @@ namespace HidFootSwitch.Tests
             Click(form1, "btnRead");
             Assert.Equal("mouseleft", Find<TextBox>(form1, "txtKey").Text);
             Assert.True(Find<CheckBox>(form1, "chkMouseLeft").Checked);
+
+            // 超出字节范围的值：提示后不写入，踏板保留原来的设置
+            Find<TextBox>(form1, "txtX").Text = "300";
+            Assert.True(ClosingMessageBox(() => Click(form1, "btnWrite")));
+            Click(form1, "btnRead");
+            Assert.Equal("mouseleft", Find<TextBox>(form1, "txtKey").Text);
         }
 
         [Fact]
