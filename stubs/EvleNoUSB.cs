@@ -8,8 +8,8 @@ namespace HidFootSwitch
 {
     class EvleNoUSB
     {
-        const int FootSwitchPid = 0x0C45;
-        const int FootSwitchVid = 0x7403;
+        const int FootSwitchVid = 0x0C45;
+        const int FootSwitchPid = 0x7403;
         // 每个踏板保存的设置：L 个字节，从第一个数据包的 [1] 开始
         static readonly Dictionary<byte, byte[]> settings = new Dictionary<byte, byte[]>();
         static readonly HashSet<IntPtr> openHandles = new HashSet<IntPtr>();
@@ -19,9 +19,9 @@ namespace HidFootSwitch
         static int incomingCount;
         static int readOffset;
 
-        public static IntPtr OpenUSBDevice(int pid, int vid)
+        public static IntPtr OpenUSBDevice(int vid, int pid)
         {
-            if (pid != FootSwitchPid || vid != FootSwitchVid)
+            if (vid != FootSwitchVid || pid != FootSwitchPid)
             {
                 return new IntPtr(-1);
             }

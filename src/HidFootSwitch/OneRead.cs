@@ -11,8 +11,8 @@ namespace HidFootSwitch
         { }
         UInt16 dwBytesToWrite;
         UInt16 dwBytesToRead;
-        int pid = 0x0C45;
-        int vid = 0x7403;
+        int vid = 0x0C45;
+        int pid = 0x7403;
         UInt64 lpNumberOfBytesWritten = 0;
         UInt64 lpNumberOfBytesRead = 0;
         Byte[] lpByte;
@@ -21,7 +21,7 @@ namespace HidFootSwitch
             
             lpByte = new byte[9];
             //得到HID产品的连接句柄
-            p = EvleNoUSB.OpenUSBDevice(pid, vid);
+            p = EvleNoUSB.OpenUSBDevice(vid, pid);
             //判断是否打开设备成功
             if (p.ToInt32() == -1)
             {
