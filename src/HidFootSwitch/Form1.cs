@@ -38,7 +38,7 @@ namespace HidFootSwitch
 
         private void txtKey_KeyDown(object sender, KeyEventArgs e)
         {
-            keyCode = new KeyNumber().KeyDownToDate((byte)e.KeyValue);
+            keyCode = new KeyNumber().KeyDownToData((byte)e.KeyValue);
             txtKey.Text = new StringReplace().Replace(e.KeyCode.ToString().ToLower());
             e.SuppressKeyPress = true;
         }
