@@ -6,7 +6,7 @@ namespace HidFootSwitch
 {
     class WriteString
     {
-        public void WriteStringOne(string str, byte number, IntPtr p, byte[] lpByte, UInt16 inputlength, UInt64 lpNumberOfBytesWritten)
+        public void WriteStringOne(string str, byte number, IntPtr p, byte[] lpByte, UInt16 outputLength, UInt64 lpNumberOfBytesWritten)
         {
             int i;
             for (i = 1; i < 8; i++)
@@ -19,7 +19,7 @@ namespace HidFootSwitch
                 lpByte[2] = (byte)0x81;
                 lpByte[3] = (byte)(str.Length + 2);
                 lpByte[4] = number;
-                if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                 {
                     MessageBox.Show("Open USB Device Failure.");
                 }
@@ -31,9 +31,9 @@ namespace HidFootSwitch
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < (str.Length + 3); i++)
                         {
-                            lpByte[i] = RetrunByte(str[i - 3]);
+                            lpByte[i] = CharToByte(str[i - 3]);
                         }
-                        if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                        if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                         {
                             MessageBox.Show("Write USB Device Failure.");
                         }
@@ -44,9 +44,9 @@ namespace HidFootSwitch
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < 9; i++)
                         {
-                            lpByte[i] = RetrunByte(str[i - 3]);
+                            lpByte[i] = CharToByte(str[i - 3]);
                         }
-                        if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                        if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                         {
                             MessageBox.Show("Write USB Device Failure.");
                         }
@@ -58,9 +58,9 @@ namespace HidFootSwitch
                             }
                             for (i = 1; i < (str.Length - 5); i++)
                             {
-                                lpByte[i] = RetrunByte(str[5 + i]);
+                                lpByte[i] = CharToByte(str[5 + i]);
                             }
-                            if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                            if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                             {
                                 MessageBox.Show("Write USB Device Failure.");
                             }
@@ -72,9 +72,9 @@ namespace HidFootSwitch
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < 9; i++)
                         {
-                            lpByte[i] = RetrunByte(str[i - 3]);
+                            lpByte[i] = CharToByte(str[i - 3]);
                         }
-                        if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                        if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                         {
                             MessageBox.Show("Write USB Device Failure.");
                         }
@@ -86,9 +86,9 @@ namespace HidFootSwitch
                             }
                             for (i = 1; i < 9; i++)
                             {
-                                lpByte[i] = RetrunByte(str[5 + i]);
+                                lpByte[i] = CharToByte(str[5 + i]);
                             }
-                            if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                            if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                             {
                                 MessageBox.Show("Write USB Device Failure.");
                             }
@@ -100,9 +100,9 @@ namespace HidFootSwitch
                                 }
                                 for (i = 1; i < (str.Length - 13); i++)
                                 {
-                                    lpByte[i] = RetrunByte(str[13 + i]);
+                                    lpByte[i] = CharToByte(str[13 + i]);
                                 }
-                                if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                                if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                                 {
                                     MessageBox.Show("Write USB Device Failure.");
                                 }
@@ -115,9 +115,9 @@ namespace HidFootSwitch
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < 9; i++)
                         {
-                            lpByte[i] = RetrunByte(str[i - 3]);
+                            lpByte[i] = CharToByte(str[i - 3]);
                         }
-                        if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                        if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                         {
                             MessageBox.Show("Write USB Device Failure.");
                         }
@@ -129,9 +129,9 @@ namespace HidFootSwitch
                             }
                             for (i = 1; i < 9; i++)
                             {
-                                lpByte[i] = RetrunByte(str[5 + i]);
+                                lpByte[i] = CharToByte(str[5 + i]);
                             }
-                            if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                            if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                             {
                                 MessageBox.Show("Write USB Device Failure.");
                             }
@@ -143,9 +143,9 @@ namespace HidFootSwitch
                                 }
                                 for (i = 1; i < 9; i++)
                                 {
-                                    lpByte[i] = RetrunByte(str[13 + i]);
+                                    lpByte[i] = CharToByte(str[13 + i]);
                                 }
-                                if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                                if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                                 {
                                     MessageBox.Show("Write USB Device Failure.");
                                 }
@@ -157,9 +157,9 @@ namespace HidFootSwitch
                                     }
                                     for (i = 1; i < (str.Length - 21); i++)
                                     {
-                                        lpByte[i] = RetrunByte(str[21 + i]);
+                                        lpByte[i] = CharToByte(str[21 + i]);
                                     }
-                                    if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                                    if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                                     {
                                         MessageBox.Show("Write USB Device Failure.");
                                     }
@@ -173,9 +173,9 @@ namespace HidFootSwitch
                         lpByte[2] = (byte)0x04;
                         for (i = 3; i < 9; i++)
                         {
-                            lpByte[i] = RetrunByte(str[i - 3]);
+                            lpByte[i] = CharToByte(str[i - 3]);
                         }
-                        if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                        if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                         {
                             MessageBox.Show("Write USB Device Failure.");
                         }
@@ -187,9 +187,9 @@ namespace HidFootSwitch
                             }
                             for (i = 1; i < 9; i++)
                             {
-                                lpByte[i] = RetrunByte(str[5 + i]);
+                                lpByte[i] = CharToByte(str[5 + i]);
                             }
-                            if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                            if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                             {
                                 MessageBox.Show("Write USB Device Failure.");
                             }
@@ -201,9 +201,9 @@ namespace HidFootSwitch
                                 }
                                 for (i = 1; i < 9; i++)
                                 {
-                                    lpByte[i] = RetrunByte(str[13 + i]);
+                                    lpByte[i] = CharToByte(str[13 + i]);
                                 }
-                                if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                                if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                                 {
                                     MessageBox.Show("Write USB Device Failure.");
                                 }
@@ -215,9 +215,9 @@ namespace HidFootSwitch
                                     }
                                     for (i = 1; i < 9; i++)
                                     {
-                                        lpByte[i] = RetrunByte(str[21 + i]);
+                                        lpByte[i] = CharToByte(str[21 + i]);
                                     }
-                                    if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                                    if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                                     {
                                         MessageBox.Show("Write USB Device Failure.");
                                     }
@@ -230,9 +230,9 @@ namespace HidFootSwitch
                                         }
                                         for (i = 1; i < (str.Length - 29); i++)
                                         {
-                                            lpByte[i] = RetrunByte(str[29 + i]);
+                                            lpByte[i] = CharToByte(str[29 + i]);
                                         }
-                                        if (!EvleNoUSB.WriteUSB(p, lpByte, inputlength, ref lpNumberOfBytesWritten))
+                                        if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
                                         {
                                             MessageBox.Show("Write USB Device Failure.");
                                         }
@@ -251,7 +251,7 @@ namespace HidFootSwitch
                 MessageBox.Show(number + "键数据写入失败**");
             }
         }
-        public byte RetrunByte(char a)
+        public byte CharToByte(char a)
         {
             if (a >= 97 && a <= 122)
             {
