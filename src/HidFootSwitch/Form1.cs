@@ -45,7 +45,7 @@ namespace HidFootSwitch
 
         private void btnRead_Click(object sender, EventArgs e)
         {
-            EnmptyCheckBox.Six(groupBox1);
+            EmptyCheckBox.UncheckAll(groupBox1);
             txtKey.Text = "";
             txtString.Text = "";
             txtX.Text = "";

@@ -2,9 +2,9 @@ using System.Windows.Forms;
 
 namespace HidFootSwitch
 {
-    class EnmptyCheckBox
+    class EmptyCheckBox
     {
-        public static void Six(Control control)
+        public static void UncheckAll(Control control)
         {
             foreach (Control obj in control.Controls)
             {
