@@ -981,83 +981,83 @@ namespace HidFootSwitch
             //字符
             if (0x04 == lpByte[2])
             {
-                string hh = "";
+                string text = "";
                 if (lpByte[1] <= 0x08)
                 {
-                    hh += ByteToChar(lpByte);
-                    txt.Text = hh;
+                    text += ByteToChar(lpByte);
+                    txt.Text = text;
                 }
                 else if (0x08 < lpByte[1] && lpByte[1] <= 0x10)
                 {
-                    hh += ByteToChar(lpByte);
-                    txt.Text = hh;
+                    text += ByteToChar(lpByte);
+                    txt.Text = text;
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))//读取HID设备一字节数据
                     {
                         MessageBox.Show("Read Fail.");
                     }
-                    hh += ByteToCharTwo(lpByte);
-                    txt.Text = hh;
+                    text += ByteToCharTwo(lpByte);
+                    txt.Text = text;
                 }
                 else if (0x10 < lpByte[1] && lpByte[1] <= 0x18)
                 {
-                    hh += ByteToChar(lpByte);
+                    text += ByteToChar(lpByte);
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))//读取HID设备一字节数据
                     {
                         MessageBox.Show("Read Fail.");
                     }
-                    hh += ByteToCharTwo(lpByte);
+                    text += ByteToCharTwo(lpByte);
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))
                     {
                         MessageBox.Show("Read Fail");
                     }
-                    hh += ByteToCharTwo(lpByte);
-                    txt.Text = hh;
+                    text += ByteToCharTwo(lpByte);
+                    txt.Text = text;
                 }
                 else if (0x18 < lpByte[1] && lpByte[1] <= 0x20)
                 {
-                    hh += ByteToChar(lpByte);
+                    text += ByteToChar(lpByte);
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))
                     {
                         MessageBox.Show("Read Fail.");
                     }
-                    hh += ByteToCharTwo(lpByte);
+                    text += ByteToCharTwo(lpByte);
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))
                     {
                         MessageBox.Show("Read Fail.");
                     }
-                    hh += ByteToCharTwo(lpByte);
+                    text += ByteToCharTwo(lpByte);
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))
                     {
                         MessageBox.Show("Read Fail.");
                     }
-                    hh += ByteToCharTwo(lpByte);
-                    txt.Text = hh;
+                    text += ByteToCharTwo(lpByte);
+                    txt.Text = text;
                 }
                 else if (0x20 < lpByte[1] && lpByte[1] <= 0x28)
                 {
-                    hh += ByteToChar(lpByte);
+                    text += ByteToChar(lpByte);
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))
                     {
                         MessageBox.Show("Read Fail.");
                     }
-                    hh += ByteToCharTwo(lpByte);
+                    text += ByteToCharTwo(lpByte);
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))
                     {
                         MessageBox.Show("Read Fail");
                     }
-                    hh += ByteToCharTwo(lpByte);
+                    text += ByteToCharTwo(lpByte);
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))
                     {
                         MessageBox.Show("Read Fail.");
                     }
-                    hh += ByteToCharTwo(lpByte);
+                    text += ByteToCharTwo(lpByte);
                     if (!EvleNoUSB.ReadUSB(p, lpByte, dwBytesToRead, ref lpNumberOfBytesRead))
                     {
                         MessageBox.Show("Read Fail.");
                     }
-                    hh += ByteToCharTwo(lpByte);
+                    text += ByteToCharTwo(lpByte);
 
-                    txt.Text = hh;
+                    txt.Text = text;
                 }
             }
             EvleNoUSB.CloseUSBDevice(p);//（可略去不用）
