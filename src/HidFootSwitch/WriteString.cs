@@ -11,12 +11,12 @@ namespace HidFootSwitch
             int i;
             for (i = 1; i < 8; i++)
             {
-                lpByte[i] = (byte)(0x00);
+                lpByte[i] = 0x00;
             }
             if (str != null && str != "")
             {
-                lpByte[1] = (byte)1;
-                lpByte[2] = (byte)0x81;
+                lpByte[1] = 1;
+                lpByte[2] = 0x81;
                 lpByte[3] = (byte)(str.Length + 2);
                 lpByte[4] = number;
                 if (!EvleNoUSB.WriteUSB(p, lpByte, outputLength, ref lpNumberOfBytesWritten))
@@ -28,7 +28,7 @@ namespace HidFootSwitch
                     if (str.Length <= 6)
                     {
                         lpByte[1] = (byte)(str.Length + 2);
-                        lpByte[2] = (byte)0x04;
+                        lpByte[2] = 0x04;
                         for (i = 3; i < (str.Length + 3); i++)
                         {
                             lpByte[i] = CharToByte(str[i - 3]);
@@ -41,7 +41,7 @@ namespace HidFootSwitch
                     else if (str.Length > 6 && str.Length <= 14)
                     {
                         lpByte[1] = (byte)(str.Length + 2);
-                        lpByte[2] = (byte)0x04;
+                        lpByte[2] = 0x04;
                         for (i = 3; i < 9; i++)
                         {
                             lpByte[i] = CharToByte(str[i - 3]);
@@ -54,7 +54,7 @@ namespace HidFootSwitch
                         {
                             for (i = 0; i < 9; i++)
                             {
-                                lpByte[i] = (byte)(0x00);
+                                lpByte[i] = 0x00;
                             }
                             for (i = 1; i < (str.Length - 5); i++)
                             {
@@ -69,7 +69,7 @@ namespace HidFootSwitch
                     else if (str.Length > 14 && str.Length <= 22)
                     {
                         lpByte[1] = (byte)(str.Length + 2);
-                        lpByte[2] = (byte)0x04;
+                        lpByte[2] = 0x04;
                         for (i = 3; i < 9; i++)
                         {
                             lpByte[i] = CharToByte(str[i - 3]);
@@ -82,7 +82,7 @@ namespace HidFootSwitch
                         {
                             for (i = 0; i < 9; i++)
                             {
-                                lpByte[i] = (byte)(0x00);
+                                lpByte[i] = 0x00;
                             }
                             for (i = 1; i < 9; i++)
                             {
@@ -96,7 +96,7 @@ namespace HidFootSwitch
                             {
                                 for (i = 0; i < 9; i++)
                                 {
-                                    lpByte[i] = (byte)(0x00);
+                                    lpByte[i] = 0x00;
                                 }
                                 for (i = 1; i < (str.Length - 13); i++)
                                 {
@@ -112,7 +112,7 @@ namespace HidFootSwitch
                     else if (str.Length > 22 && str.Length <= 30)
                     {
                         lpByte[1] = (byte)(str.Length + 2);
-                        lpByte[2] = (byte)0x04;
+                        lpByte[2] = 0x04;
                         for (i = 3; i < 9; i++)
                         {
                             lpByte[i] = CharToByte(str[i - 3]);
@@ -125,7 +125,7 @@ namespace HidFootSwitch
                         {
                             for (i = 0; i < 9; i++)
                             {
-                                lpByte[i] = (byte)(0x00);
+                                lpByte[i] = 0x00;
                             }
                             for (i = 1; i < 9; i++)
                             {
@@ -139,7 +139,7 @@ namespace HidFootSwitch
                             {
                                 for (i = 0; i < 9; i++)
                                 {
-                                    lpByte[i] = (byte)(0x00);
+                                    lpByte[i] = 0x00;
                                 }
                                 for (i = 1; i < 9; i++)
                                 {
@@ -153,7 +153,7 @@ namespace HidFootSwitch
                                 {
                                     for (i = 0; i < 9; i++)
                                     {
-                                        lpByte[i] = (byte)(0x00);
+                                        lpByte[i] = 0x00;
                                     }
                                     for (i = 1; i < (str.Length - 21); i++)
                                     {
@@ -170,7 +170,7 @@ namespace HidFootSwitch
                     else if (str.Length > 30 && str.Length <= 38)
                     {
                         lpByte[1] = (byte)(str.Length + 2);
-                        lpByte[2] = (byte)0x04;
+                        lpByte[2] = 0x04;
                         for (i = 3; i < 9; i++)
                         {
                             lpByte[i] = CharToByte(str[i - 3]);
@@ -183,7 +183,7 @@ namespace HidFootSwitch
                         {
                             for (i = 0; i < 9; i++)
                             {
-                                lpByte[i] = (byte)(0x00);
+                                lpByte[i] = 0x00;
                             }
                             for (i = 1; i < 9; i++)
                             {
@@ -197,7 +197,7 @@ namespace HidFootSwitch
                             {
                                 for (i = 0; i < 9; i++)
                                 {
-                                    lpByte[i] = (byte)(0x00);
+                                    lpByte[i] = 0x00;
                                 }
                                 for (i = 1; i < 9; i++)
                                 {
@@ -211,7 +211,7 @@ namespace HidFootSwitch
                                 {
                                     for (i = 0; i < 9; i++)
                                     {
-                                        lpByte[i] = (byte)(0x00);
+                                        lpByte[i] = 0x00;
                                     }
                                     for (i = 1; i < 9; i++)
                                     {
@@ -226,7 +226,7 @@ namespace HidFootSwitch
                                         Thread.Sleep(1000);
                                         for (i = 0; i < 9; i++)
                                         {
-                                            lpByte[i] = (byte)(0x00);
+                                            lpByte[i] = 0x00;
                                         }
                                         for (i = 1; i < (str.Length - 29); i++)
                                         {
@@ -255,131 +255,131 @@ namespace HidFootSwitch
         {
             if (a >= 97 && a <= 122)
             {
-                return ((byte)((byte)a - (byte)93));
+                return (byte)(a - 93);
             }
             else if (a >= 65 && a <= 90)
             {
-                return ((byte)((byte)a - (byte)61));
+                return (byte)(a - 61);
             }
             else if (a >= 49 && a <= 57)
             {
 
-                return ((byte)((byte)a - (byte)19));
+                return (byte)(a - 19);
             }
             else if (a == 48)
             {
-                return ((byte)((byte)a - (byte)9));
+                return (byte)(a - 9);
             }
             else if (a == 33 || a == 35 || a == 36 || a == 37)
             {
-                return ((byte)((byte)a - (byte)3));
+                return (byte)(a - 3);
             }
             else if (a == 64)
             {
-                return ((byte)((byte)a - (byte)33));
+                return (byte)(a - 33);
             }
             else if (a == 94)
             {
-                return ((byte)((byte)a - (byte)59));
+                return (byte)(a - 59);
             }
             else if (a == 38 || a == 40 || a == 41)
             {
-                return ((byte)((byte)a - (byte)2));
+                return (byte)(a - 2);
             }
             else if (a == 42)
             {
-                return ((byte)((byte)a - (byte)5));
+                return (byte)(a - 5);
             }
             else if (a == 95)
             {
-                return ((byte)((byte)a - (byte)50));
+                return (byte)(a - 50);
             }
             else if (a == 45)
             {
-                return ((byte)a);
+                return (byte)a;
             }
             else if (a == 43)
             {
-                return ((byte)((byte)a + (byte)3));
+                return (byte)(a + 3);
             }
             else if (a == 61)
             {
-                return ((byte)((byte)a - (byte)15));
+                return (byte)(a - 15);
             }
             else if (a == 123)
             {
-                return ((byte)((byte)a - (byte)76));
+                return (byte)(a - 76);
             }
             else if (a == 91)
             {
-                return ((byte)((byte)a - (byte)44));
+                return (byte)(a - 44);
             }
             else if (a == 125)
             {
-                return ((byte)((byte)a - (byte)77));
+                return (byte)(a - 77);
             }
             else if (a == 93)
             {
-                return ((byte)((byte)a - (byte)45));
+                return (byte)(a - 45);
             }
             else if (a == 124)
             {
-                return ((byte)((byte)a - (byte)75));
+                return (byte)(a - 75);
             }
             else if (a == 92)
             {
-                return ((byte)((byte)a - (byte)43));
+                return (byte)(a - 43);
             }
             else if (a == 32)
             {
-                return ((byte)44);
+                return 44;
             }
             else if (a == 58)
             {
-                return ((byte)((byte)a - (byte)7));
+                return (byte)(a - 7);
             }
             else if (a == 59)
             {
-                return ((byte)51);
+                return 51;
             }
             else if (a == 34)
             {
-                return ((byte)((byte)a + (byte)18));
+                return (byte)(a + 18);
             }
             else if (a == 39)
             {
-                return ((byte)52);
+                return 52;
             }
             else if (a == 126)
             {
-                return ((byte)((byte)a - (byte)73));
+                return (byte)(a - 73);
             }
             else if (a == 60)
             {
-                return ((byte)((byte)a - (byte)6));
+                return (byte)(a - 6);
             }
             else if (a == 44)
             {
-                return ((byte)54);
+                return 54;
             }
             else if (a == 62 || a == 63)
             {
-                return ((byte)((byte)a - (byte)7));
+                return (byte)(a - 7);
             }
             else if (a == 46)
             {
-                return ((byte)55);
+                return 55;
             }
             else if (a == 96)
             {
-                return ((byte)53);
+                return 53;
             }
             else if (a == 47)
             {
-                return ((byte)56);
+                return 56;
             }
             else
-                return ((byte)0);
+                return 0;
         }
     }
 }
