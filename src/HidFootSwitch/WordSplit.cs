@@ -8,8 +8,7 @@ namespace HidFootSwitch
         public static void Read(CheckBox km, CheckBox alt, CheckBox ctrl, CheckBox shift, CheckBox win, CheckBox mouseleft, CheckBox mouseright, CheckBox mousemiddle, String str)
         {
 
-            string srt = str;
-            string[] strs = srt.Split(new char[] { '+' });
+            string[] strs = str.Split(new char[] { '+' });
             foreach (string s in strs)
             {
                 if (s == "alt" || s == "ctrl" || s == "shift" || s == "windows" || s == "mouseleft" || s == "mouseright" || s == "single press" || s == "long press" || s == "mousemiddle")
